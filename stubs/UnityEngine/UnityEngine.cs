@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine: only the members that the scripts and the player in example/ call.
-// It draws nothing and simulates no physics: frames, input and collisions come from the host.
+// Reemplazo del motor Unity (stand-in): solo lo que llaman los scripts y el jugador de example/.
+// No dibuja ni simula física: los cuadros, las teclas y los choques los pone el anfitrión.
 using System;
 using System.Collections.Generic;
 using System.Linq;
