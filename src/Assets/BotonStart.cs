@@ -35,13 +35,11 @@ public class BotonStart : MonoBehaviour
     {
         if (transform.localScale.x < 0.3f)
         {
-            transform.localScale = new Vector3(transform.localScale.x + 0.03f, transform.localScale.y, transform.localScale.z);
-            transform.localScale = new Vector3(transform.localScale.x, transform.localScale.y, transform.localScale.z + 0.03f);
+            transform.localScale = new Vector3(transform.localScale.x + 0.03f, transform.localScale.y, transform.localScale.z + 0.03f);
         }
     }
     public void OnMouseExit()
     {
-        transform.localScale = new Vector3(0.2f, transform.localScale.y, transform.localScale.z);
-        transform.localScale = new Vector3(transform.localScale.x, transform.localScale.y, 0.1f);
+        transform.localScale = new Vector3(0.2f, transform.localScale.y, 0.1f);
     }
 }

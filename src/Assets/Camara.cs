@@ -15,9 +15,8 @@ public class Camara : MonoBehaviour
         if (!menu)
         {
             //las funciones de seguir-------------------------------
-            transform.position = new Vector3(GameObject.Find("Pelota").transform.position.x, transform.position.y, transform.position.z);
-            transform.position = new Vector3(transform.position.x, GameObject.Find("Pelota").transform.position.y + 0.02f, transform.position.z);
-            transform.position = new Vector3(transform.position.x, transform.position.y, GameObject.Find("Pelota").transform.position.z);
+            Vector3 pelota = GameObject.Find("Pelota").transform.position;
+            transform.position = new Vector3(pelota.x, pelota.y + 0.02f, pelota.z);
         }
     }
 }
